@@ -1,0 +1,35 @@
+namespace Test_Harness {
+	using System;
+	using System.Xml;
+	
+	public class TvgCL : TestVectGen
+	{
+		private string wr;
+		public TvgCL()
+		{
+			Console.WriteLine("\n  Test Vector Generator Is Collecting Required Data From Xml File:");
+		}
+		public override Object GenerateNext()
+		{
+		
+			// The path is relative, so the file is found only when the process runs from the
+			// matching working directory.
+			XmlTextReader trader= new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgCL.xml");
+			trader.XmlResolver = null;
+            while (trader.Read())
+
+            {
+
+               if (trader.Name == "write")
+
+               {  
+                   // If several "write" elements exist, the last one read wins.
+                   wr =  trader.ReadElementString();
+               }
+                         
+            }
+            Console.WriteLine("\n  Data Is Collected Successfully and Being Sent to Class TestCL:");
+			return wr;
+		}
+	}
+}
