@@ -9,9 +9,6 @@
 // failed test instead of ending the application.
 //
 using System;
-using TvgCL_NS;
-using TvgFS_NS;
-using TvgMS_NS;
 namespace Test_Harness
 {
     public class TestCL : Test

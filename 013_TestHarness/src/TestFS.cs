@@ -22,7 +22,7 @@ public class TestFS : Test
       System.Console.WriteLine("\n  Requesting Test Vector Generator To Send Required Data:");
       string data;
       TvgFS TVG = new TvgFS();
-      data = TVG.GenerateNext();
+      data = (string)TVG.GenerateNext();
       // The generated value becomes the file name, so it must be a valid path fragment; a bad name
       // throws here and is logged as the failure text.
       try {

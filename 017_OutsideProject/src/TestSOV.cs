@@ -1,9 +1,5 @@
 using System;
 using Test_Harness;
-using TestVectGen;
-using ConsoleLog;
-using FileStream;
-using MemoryStream;
 
 namespace OutsideProject
 {
