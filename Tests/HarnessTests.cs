@@ -107,6 +107,10 @@ namespace Tests
             Assert.Equal("OutsideProject/bin", new TvgExecutor().GenerateNext());
             Assert.Equal(new[] { "1", "2", "3" }, (string[])new TvgSOV().GenerateNext());
             Assert.Equal("", new TvgMS().GenerateNext());
+            // Each generator closes its file: none may still hold it open.
+            foreach (string name in new[] { "TvgCL", "TvgFS", "TvgExecutor", "TvgSOV" })
+                File.Open("WinForm/bin/debug/TvgXml/" + name + ".xml", FileMode.Open,
+                    FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Theory]
@@ -164,11 +168,39 @@ namespace Tests
         }
 
         [Fact]
+        public void LoadNRunTest_calls_a_public_static_method_and_goes_on()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            File.Copy(typeof(StaticMethodTest).Assembly.Location, Path.Combine(dir, "Tests.dll"));
+            File.Delete("StaticMethodTest.xml");
+            Executor ex = new Executor();
+            ex.setPath(dir);
+            try { ex.LoadNRunTest(); }
+            finally { Directory.Delete(dir, true); }
+            Assert.Equal("Pass", Result("StaticMethodTest"));
+        }
+
+        [Fact]
         public void LoadNRunTest_throws_on_a_folder_that_does_not_exist()
         {
             Executor ex = new Executor();
             ex.setPath("no_such_folder");
             Assert.Throws<DirectoryNotFoundException>(() => ex.LoadNRunTest());
         }
+    }
+
+    // A library's test with a public static method beside test() and id().
+    public class StaticMethodTest : Test
+    {
+        public static void setUp() { }
+
+        public override bool test()
+        {
+            fileWriter.write("Pass", id());
+            return true;
+        }
+
+        public override string id() { return "StaticMethodTest"; }
     }
 }

@@ -46,8 +46,7 @@ namespace Test_Harness{
 						// get the methods and go through them
 						MethodInfo[] methods = t.GetMethods();
 						// GetMethods also returns public static methods and property getters;
-						// InvokeMember with Instance flags may not bind statics, and parameterless
-						// getters run like tests.
+						// both are invoked, and parameterless getters run like tests.
 						foreach(MethodInfo meth in methods){
 							// eliminate the base class methods
 							if(meth.DeclaringType != typeof(object)){
@@ -57,7 +56,7 @@ namespace Test_Harness{
 									// for methods with no parameters
 									t.InvokeMember(meth.Name,
 										BindingFlags.Public | BindingFlags.Instance |
-										BindingFlags.InvokeMethod,
+										BindingFlags.Static | BindingFlags.InvokeMethod,
 										null, obj,null);	
 								}  // end no-parameter test
 							}  // end if-derived filter

@@ -15,7 +15,7 @@ namespace Test_Harness
 	{
 	    // The path is relative, so it resolves against the process working directory, not this
 	    // assembly's location.
-	    XmlTextReader r = new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgFS.xml");
+	    using XmlTextReader r = new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgFS.xml");
 	    while (r.Read())
 	    {
 		if (r.Name == "fname")

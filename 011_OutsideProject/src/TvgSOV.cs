@@ -46,8 +46,8 @@ namespace OutsideProject
         {
          
                 // The path is relative, so it resolves against the process working directory, not
-                // this assembly's location; the reader is never closed, so the file stays open.
-                XmlTextReader r = new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgSOV.xml");
+                // this assembly's location.
+                using XmlTextReader r = new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgSOV.xml");
    
                 // Reads the whole file; if an element repeats, the last occurrence wins, and a
                 // missing element leaves the slot null, or with the value from an earlier call

@@ -14,7 +14,7 @@ namespace Test_Harness
         {
             // Relative path, resolved against the process working directory, not the assembly
             // location.
-            XmlTextReader xml = new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgExecutor.xml");
+            using XmlTextReader xml = new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgExecutor.xml");
             // Stops the reader from fetching external entities or DTDs.
             xml.XmlResolver = null;
             while (xml.Read())

@@ -14,7 +14,7 @@ namespace Test_Harness {
 		
 			// The path is relative, so the file is found only when the process runs from the
 			// matching working directory.
-			XmlTextReader trader= new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgCL.xml");
+			using XmlTextReader trader= new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgCL.xml");
 			trader.XmlResolver = null;
             while (trader.Read())
 
