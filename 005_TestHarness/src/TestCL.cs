@@ -41,8 +41,8 @@ namespace Test_Harness
                 // A failure is logged to the file and memory loggers and reported as false, so the
                 // harness keeps running other tests instead of ending.
                 Console.Write("Exception -{0}", e.ToString());
-                fileWriter.write((e.ToString()), id());
-                memst.write((e.ToString()), id());
+                fileWriter.write(e.ToString(), id());
+                memst.write(e.ToString(), id());
                 return false;
             }
            
@@ -53,7 +53,7 @@ namespace Test_Harness
         /// </summary>
         public override string id() {
             Type t = this.GetType();
-            return (t.FullName);
+            return t.FullName;
         }
     }
 

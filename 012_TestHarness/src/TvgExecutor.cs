@@ -5,7 +5,7 @@ namespace Test_Harness
 {
     public class TvgExecutor : TestVectGen
     {
-        private string pt_; 
+        private string path_; 
         public TvgExecutor()
         {            
             Console.WriteLine("\n  Test Vector Generator Is Collecting Required Data From Xml File:");           
@@ -19,12 +19,12 @@ namespace Test_Harness
             xml.XmlResolver = null;
             while (xml.Read())
             {
-                // Every path element overwrites pt_, so the last one wins.
-                if (xml.Name == "path")pt_ = xml.ReadElementString();
+                // Every path element overwrites path_, so the last one wins.
+                if (xml.Name == "path")path_ = xml.ReadElementString();
             }
             Console.WriteLine("\n  Data Is Collected Successfully and Being Sent to Class TestExecutor:");
             // With no path element, this returns whatever an earlier call stored, or null.
-            return pt_;
+            return path_;
         }
     }
 }

@@ -21,8 +21,8 @@ public class TestFS : Test
     public override bool test(){
       System.Console.WriteLine("\n  Requesting Test Vector Generator To Send Required Data:");
       string data;
-      TvgFS TVG = new TvgFS();
-      data = (string)TVG.GenerateNext();
+      TvgFS tvg = new TvgFS();
+      data = (string)tvg.GenerateNext();
       // The generated value becomes the file name, so it must be a valid path fragment; a bad name
       // throws here and is logged as the failure text.
       try {

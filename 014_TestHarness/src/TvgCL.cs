@@ -14,17 +14,17 @@ namespace Test_Harness {
 		
 			// The path is relative, so the file is found only when the process runs from the
 			// matching working directory.
-			using XmlTextReader trader= new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgCL.xml");
-			trader.XmlResolver = null;
-            while (trader.Read())
+			using XmlTextReader reader= new XmlTextReader("./WinForm/bin/debug/TvgXml/TvgCL.xml");
+			reader.XmlResolver = null;
+            while (reader.Read())
 
             {
 
-               if (trader.Name == "write")
+               if (reader.Name == "write")
 
                {  
                    // If several "write" elements exist, the last one read wins.
-                   wr =  trader.ReadElementString();
+                   wr =  reader.ReadElementString();
                }
                          
             }

@@ -7,7 +7,7 @@
 /*
  * Package Operations:
  * -------------------
- * Testing Tvg.cs - This requests test vectors and then writes to different
+ * Testing TvgMS.cs - This requests test vectors and then writes to different
  * writer instances to test this functionality.
  * 
  * This package is very basic in nature and only tries to test if TvgMS
@@ -19,8 +19,8 @@
  * 
  * Required files:
  * ---------------
- * Tvg.cs
- * FileStreamWriter.cs, ConsoleLogWriter.cs, MemoryStreamWriter.cs
+ * TvgMS.cs
+ * FileStream.cs, ConsoleLog.cs, MemStream.cs
  * 
  * Maintenance History:
  * --------------------
@@ -84,8 +84,8 @@ namespace Test_Harness
         //File identifier
         public override string id()
         {
-            Type t_local = this.GetType();
-            return t_local.FullName;
+            Type t = this.GetType();
+            return t.FullName;
         }
     }
 

@@ -14,9 +14,9 @@ namespace OutsideProject
         {
             Console.WriteLine("\n  Requesting Test Vector Generator To Send Required Data:");
 
-            string[] fromTvgSOV = new string[3];
+            string[] fromTvgSOV;
             TvgSOV tvg = new TvgSOV();
-            fromTvgSOV = (string[])((Test_Harness.TestVectGen)tvg).GenerateNext();
+            fromTvgSOV = (string[])tvg.GenerateNext();
             // A vector that is not numeric, or has fewer than three elements, lands in the catch
             // below and counts as a failure.
             try
